@@ -7,7 +7,7 @@ public class Menu : MonoBehaviour {
 		// Must run before getLevelName below, which reads aFile.
 		getFileHandler();
 		checkNloadFullAd();
-		Everyplay.IsRecording();
+		Everyplay.StartRecording();
 		Everyplay.SetMetadata("GameName", "Mario");
 		Everyplay.SetMetadata("mylevel", getLevelName());
 
@@ -70,6 +70,7 @@ public class Menu : MonoBehaviour {
 	}
 
 	void PlayPass_ShareVideo(){
+		Everyplay.ShowSharingModal();
 	}
 
 	/// <summary>

@@ -8,9 +8,12 @@ public static class Everyplay {
 		Console.WriteLine("Everyplay " + call);
 	}
 
-	public static bool IsRecording() {
+	public static void StartRecording() {
 		Say();
-		return false;
+	}
+
+	public static void ShowSharingModal() {
+		Say();
 	}
 
 	public static void SetMetadata(string key, object value) {

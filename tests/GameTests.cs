@@ -28,10 +28,11 @@ public class GameTests {
 	[InlineData(3, "play_MainMenu", "Everyplay StopRecording\nLoadLevel Menu", 3)]
 	[InlineData(3, "rateMeClick", "OpenURL market://details?id=com.velsavo.SuperJumper", 3)]
 	[InlineData(3, "closeAd", "AdMob Hide", 3)]
+	[InlineData(3, "play_ShareFailVideo", "Everyplay ShowSharingModal", 3)]
 	public void MenuButton(int level, string button, string printed, int savedLevel) {
 		Load(level);
 		Send("Menu", button);
-		Assert.Equal($"AdMob Show\nEveryplay IsRecording\nEveryplay SetMetadata GameName Mario\nEveryplay SetMetadata mylevel level{level}\n{printed}\n", output.ToString());
+		Assert.Equal($"AdMob Show\nEveryplay StartRecording\nEveryplay SetMetadata GameName Mario\nEveryplay SetMetadata mylevel level{level}\n{printed}\n", output.ToString());
 		Assert.Equal(savedLevel + " 0 False", File.ReadAllText(saved));
 	}
 
