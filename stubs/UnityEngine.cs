@@ -75,7 +75,7 @@ namespace UnityEngine {
 		}
 
 		public void SendMessage(string methodName, object value) {
-			foreach (Component component in components.ToList()) {
+			foreach (Component component in components) {
 				MethodInfo method = component.GetType().GetMethod(methodName, BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance);
 				if (method != null) {
 					method.Invoke(component, method.GetParameters().Length > 0 ? new[] { value } : null);
