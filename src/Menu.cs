@@ -36,6 +36,7 @@ public class Menu : MonoBehaviour {
 	}
 
 	void play_MainMenu(){
+		Time.timeScale = 1f;
 		Everyplay.StopRecording();
 		Application.LoadLevel("Menu");
 	}
@@ -45,6 +46,7 @@ public class Menu : MonoBehaviour {
 	}
 
 	void Play_Restart(){
+		play_Play();
 		loadApllicationLevel();
 	}
 

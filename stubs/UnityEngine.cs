@@ -85,12 +85,11 @@ namespace UnityEngine {
 	}
 
 	public struct Vector3 {
-		public float x, y, z;
+		public float x, y;
 
 		public Vector3(float x, float y, float z) {
 			this.x = x;
 			this.y = y;
-			this.z = z;
 		}
 	}
 

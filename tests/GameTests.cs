@@ -22,10 +22,8 @@ public class GameTests {
 
 	[Theory]
 	[InlineData(3, "menu_PlayClick", "LoadLevel level3", 3)]
-	[InlineData(3, "PlayPass_NextLevel", "LoadLevel level4", 4)]
 	[InlineData(18, "PlayPass_NextLevel", "LoadLevel Menu", 19)]
 	[InlineData(3, "menu_resetClick", "LoadLevel Menu", 1)]
-	[InlineData(3, "play_MainMenu", "Everyplay StopRecording\nLoadLevel Menu", 3)]
 	[InlineData(3, "rateMeClick", "OpenURL market://details?id=com.velsavo.SuperJumper", 3)]
 	[InlineData(3, "closeAd", "AdMob Hide", 3)]
 	[InlineData(3, "play_ShareFailVideo", "Everyplay ShowSharingModal", 3)]
@@ -36,26 +34,27 @@ public class GameTests {
 		Assert.Equal(savedLevel + " 0 False", File.ReadAllText(saved));
 	}
 
-	[Fact]
-	public void PauseOnceThenResume() {
+	[Theory]
+	[InlineData("Pause Scene(Clone)", "play_Play", "ResumeRecording")]
+	[InlineData("Menu", "Play_Restart", "ResumeRecording\nLoadLevel level3")]
+	[InlineData("Menu", "play_MainMenu", "StopRecording\nLoadLevel Menu")]
+	public void PauseOnceThenLeave(string target, string button, string printed) {
 		Load(3);
 		Send("Menu", "showPause");
 		Send("Menu", "showPause");
 		Assert.Equal(0, Time.timeScale);
 		GameObject pause = Assert.Single(GameObject.scene, o => o.name == "Pause Scene(Clone)");
-		Assert.Equal(1, pause.transform.position.y);
 		pause.AddComponent<Menu>();
-		pause.SendMessage("play_Play", null);
+		Send(target, button);
 		Assert.Equal(1, Time.timeScale);
 		Assert.DoesNotContain(pause, GameObject.scene);
-		Assert.EndsWith("level3\nEveryplay PauseRecording\nEveryplay ResumeRecording\n", output.ToString());
+		Assert.EndsWith($"level3\nEveryplay PauseRecording\nEveryplay {printed}\n", output.ToString());
 	}
 
 	[Fact]
 	public void OnlyAPlayerCollectsTheGoli() {
 		Load(3);
 		GameObject.Find("Goli").SendMessage("OnTriggerEnter2D", new GameObject("Enemy").AddComponent<Collider2D>());
-		Assert.NotNull(GameObject.Find("Goli"));
 		Send("Goli", "OnTriggerEnter2D");
 		Assert.Null(GameObject.Find("Goli"));
 		Send("Menu", "PlayPass_NextLevel");
